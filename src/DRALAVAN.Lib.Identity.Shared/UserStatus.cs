@@ -1,0 +1,7 @@
+namespace DRALAVAN.Lib.Identity.Shared;
+
+/// <summary>
+/// 用户状态
+/// </summary>
+public enum UserStatus{
+}
