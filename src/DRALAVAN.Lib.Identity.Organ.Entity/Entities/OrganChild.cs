@@ -11,7 +11,7 @@ namespace DRALAVAN.Lib.Identity.Organ.Entity;
 /// <summary>
 /// 儿童信息
 /// </summary>
-public class OrganChild<TClassKey> : BaseEntity<System.Guid>, IStatusfulEntity<ChildStatus>, ICreatedUTCTime, IUpdatedUTCTime, IAggregateRoot
+public class OrganChild<TClassKey> : BaseEntity<Guid>, IStatusfulEntity<ChildStatus>, ICreatedUTCTime, IUpdatedUTCTime, IAggregateRoot
 where TClassKey : IEquatable<TClassKey>
 {
     /// <summary>

@@ -42,7 +42,7 @@ public class OrganFunctionConfig : BaseEntity<int>, IAggregateRoot
     /// 备注
     /// </summary>
     public string Remark { get ; set ; }
-    public System.DateTime ExpireDate { get; set ; } = new DateTime(2099,12,31);
+    public DateTime ExpireDate { get; set ; } = new DateTime(2099,12,31);
 
 
 }

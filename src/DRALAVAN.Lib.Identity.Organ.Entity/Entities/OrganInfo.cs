@@ -4,75 +4,75 @@ namespace DRALAVAN.Lib.Identity.Organ.Entity;
 
 public class OrganInfo:BaseEntity<int>,IStatusfulEntity<int>, IAggregateRoot
 {
-    public System.String UserName { get ; set ; }
+    public string UserName { get ; set ; }
 
-    public System.String Password { get ; set ; }
+    public string Password { get ; set ; }
 
-    public System.String Name { get ; set ; }
+    public string Name { get ; set ; }
 
-    public System.String Address { get ; set ; }
+    public string Address { get ; set ; }
 
-    public System.String Phone { get ; set ; }
+    public string Phone { get ; set ; }
 
-    public System.Boolean IsEnable { get ; set ; }
+    public bool IsEnable { get ; set ; }
 
-    public System.String BindingCode { get ; set ; }
+    public string BindingCode { get ; set ; }
 
-    public System.String UserToken { get ; set ; }
+    public string UserToken { get ; set ; }
 
-    public System.String Introduce { get ; set ; }
+    public string Introduce { get ; set ; }
 
-    public System.String Email { get ; set ; }
+    public string Email { get ; set ; }
 
-    public System.Boolean EmailConfirmed { get ; set ; }
+    public bool EmailConfirmed { get ; set ; }
 
-    public System.String PasswordHash { get ; set ; }
+    public string PasswordHash { get ; set ; }
 
-    public System.String SecurityStamp { get ; set ; }
+    public string SecurityStamp { get ; set ; }
 
-    public System.String PhoneNumber { get ; set ; }
+    public string PhoneNumber { get ; set ; }
 
-    public System.Boolean PhoneNumberConfirmed { get ; set ; }
+    public bool PhoneNumberConfirmed { get ; set ; }
 
-    public System.Boolean TwoFactorEnabled { get ; set ; }
+    public bool TwoFactorEnabled { get ; set ; }
 
-    public System.DateTime? LockoutEndDateUtc { get ; set ; }
+    public DateTime? LockoutEndDateUtc { get ; set ; }
 
-    public System.Boolean LockoutEnabled { get ; set ; }
+    public bool LockoutEnabled { get ; set ; }
 
-    public System.Int32 AccessFailedCount { get ; set ; }
+    public int AccessFailedCount { get ; set ; }
 
-    public System.Decimal Balance { get ; set ; }
+    public decimal Balance { get ; set ; }
 
-    public System.DateTime CreateDate { get ; set ; }
+    public DateTime CreateDate { get ; set ; }
 
-    public System.String Province { get ; set ; }
+    public string Province { get ; set ; }
 
-    public System.String City { get ; set ; }
+    public string City { get ; set ; }
 
-    public System.String District { get ; set ; }
+    public string District { get ; set ; }
 
-    public System.String DistrictCode { get ; set ; }
+    public string DistrictCode { get ; set ; }
 
-    public System.String ContactPhone { get ; set ; }
+    public string ContactPhone { get ; set ; }
 
-    public System.Int32? CooperationType { get ; set ; }
+    public int? CooperationType { get ; set ; }
 
-    public System.Int32? BusinessType { get ; set ; }
+    public int? BusinessType { get ; set ; }
 
-    public System.Boolean IsDeleted { get ; set ; }
+    public bool IsDeleted { get ; set ; }
 
     public byte[] RowVersion { get ; set ; }
 
-    public System.Int32 Status { get ; set ; }
+    public int Status { get ; set ; }
 
-    public System.Int32 ParentOrganId { get ; set ; }
+    public int ParentOrganId { get ; set ; }
 
-    public System.String ConcurrencyStamp { get ; set ; }
+    public string ConcurrencyStamp { get ; set ; }
 
-    public System.DateTime? LockoutEnd { get ; set ; }
+    public DateTime? LockoutEnd { get ; set ; }
 
-    public System.String NormalizedEmail { get ; set ; }
+    public string NormalizedEmail { get ; set ; }
 
-    public System.String NormalizedUserName { get ; set ; }
+    public string NormalizedUserName { get ; set ; }
 }

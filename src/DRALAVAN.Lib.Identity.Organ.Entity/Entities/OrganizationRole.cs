@@ -10,6 +10,6 @@ public class OrganizationRole:IdentityRole<int>,IAggregateRoot{
 
     public bool IsReserved { get ; set ; }
 
-    public System.String DisplayName { get; set; } = string.Empty;
+    public string DisplayName { get; set; } = string.Empty;
    
 }
