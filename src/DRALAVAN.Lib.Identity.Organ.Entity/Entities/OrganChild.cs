@@ -27,18 +27,18 @@ where TClassKey : IEquatable<TClassKey>
     /// <summary>
     /// 姓名
     /// </summary>
-    [Microsoft.AspNetCore.Identity.ProtectedPersonalData]
+    [ProtectedPersonalData]
     public string Name { get; set; }
     /// <summary>
     /// 昵称
     /// </summary>
-    [Microsoft.AspNetCore.Identity.ProtectedPersonalData]
+    [ProtectedPersonalData]
     public string NickName{get;set;}
 
     /// <summary>
     /// 小名
     /// </summary>
-    [Microsoft.AspNetCore.Identity.ProtectedPersonalData]
+    [ProtectedPersonalData]
     public string OtherName{get;set;}
     /// <summary>
     /// 生日
@@ -79,61 +79,61 @@ where TClassKey : IEquatable<TClassKey>
     /// <summary>
     /// 家庭住址
     /// </summary>
-    [Microsoft.AspNetCore.Identity.ProtectedPersonalData]
+    [ProtectedPersonalData]
     public string Address {get;set;}
 
     /// <summary>
     /// 家庭电话
     /// </summary>
-    [Microsoft.AspNetCore.Identity.ProtectedPersonalData]
+    [ProtectedPersonalData]
     public string Phone {get;set;}
 
     /// <summary>
     /// 紧急联系方式
     /// </summary>
-    [Microsoft.AspNetCore.Identity.ProtectedPersonalData]
+    [ProtectedPersonalData]
     public string EmergencyPhone {get;set;}
 
     /// <summary>
     /// 父亲姓名
     /// </summary>
-    [Microsoft.AspNetCore.Identity.PersonalData]
+    [PersonalData]
     public string Father{get;set;}
     /// <summary>
     /// 父亲电话
     /// </summary>
-    [Microsoft.AspNetCore.Identity.ProtectedPersonalData]
+    [ProtectedPersonalData]
     public string FatherPhone{get;set;}
     /// <summary>
     /// 父亲职业
     /// </summary>
-    [Microsoft.AspNetCore.Identity.PersonalData]
+    [PersonalData]
     public string FatherJob{get;set;}
     /// <summary>
     /// 父亲工作单位
     /// </summary>
-    [Microsoft.AspNetCore.Identity.PersonalData]
+    [PersonalData]
     public string FatherWorkplace{get;set;}
 
     /// <summary>
     /// 母亲姓名
     /// </summary>
-    [Microsoft.AspNetCore.Identity.PersonalData]
+    [PersonalData]
     public string Mother{get;set;}
     /// <summary>
     /// 母亲电话
     /// </summary>
-    [Microsoft.AspNetCore.Identity.ProtectedPersonalData]
+    [ProtectedPersonalData]
     public string MotherPhone{get;set;}
     /// <summary>
     /// 母亲职业
     /// </summary>
-    [Microsoft.AspNetCore.Identity.PersonalData]
+    [PersonalData]
     public string MotherJob{get;set;}
     /// <summary>
     /// 母亲工作单位
     /// </summary>
-    [Microsoft.AspNetCore.Identity.PersonalData]
+    [PersonalData]
     public string MotherWorkplace{get;set;}
     public ChildStatus Status { get ; set ; } = ChildStatus.Enable;
     /// <inheritdoc/>
