@@ -60,9 +60,8 @@ where TClassKey : IEquatable<TClassKey>
     /// 获取年龄
     /// </summary>
     public (int,int) Age {get{
-        (int,int) result = new ();
         if(this.BirthDate==DateTime.MinValue || this.BirthDate == DateTime.MaxValue)
-            return result;
+            return (0,0);
         int[] diff = DateTimeDiff.toResult(DateTime.Now,this.BirthDate);
         return (diff[0],diff[1]);
     }}

@@ -50,7 +50,7 @@ where TClassKey:IEquatable<TClassKey>
     public string? CustomClassName{get;set;}
 
     [Microsoft.EntityFrameworkCore.Comment("班级名称序列：解决升班问题。英文半角逗号分隔，根据年龄段选取对应的班级名称前缀。注意一定写四个序列名称")]
-    public string ClassNameSequence  {get;set;} = $"托,小,中,大";
+    public string ClassNameSequence  {get;set;} = "托,小,中,大";
     /// <summary>
     /// 基于班级创建时间的当前年龄段序排明细计算
     /// </summary>
